@@ -123,7 +123,7 @@ namespace CyraRio
                 MessageBoxShow(Value);
         }
 
-        private void MessageBoxShow(int Value)
+        internal static void MessageBoxShow(int Value)
         {
             switch (Value)
             {
