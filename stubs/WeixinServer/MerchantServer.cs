@@ -1,5 +1,5 @@
 // 商户后台的替身（stand-in）：本机代替不可获得的微信商户后台网站，仅供开发与测试。
-// 数据从 data.xml 读入内存中的 DataSet，按 ../shared/DESIGN.md 的接口约定逐个 Act 计算应答。
+// 数据从 data.xml 读入内存中的 DataSet，按程序调用的接口约定逐个 Act 计算应答。
 using System;
 using System.Collections.Specialized;
 using System.Data;

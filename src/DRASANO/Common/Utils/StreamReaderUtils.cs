@@ -26,7 +26,6 @@ namespace DRASANO.Common.Utils
             try
             {
                 var request = (HttpWebRequest)WebRequest.Create(url);
-                request.Method = "GET";
                 using (var response = request.GetResponse())
                 using (var reader = new StreamReader(response.GetResponseStream(), encoding))
                 {
