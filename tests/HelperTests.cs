@@ -70,11 +70,16 @@ namespace CyraRio.Tests
         [Fact]
         public void SwitchList_RelabelsAndListsTopUpRequests()
         {
+            desk.Click(desk.Helper, "button1");
             desk.Click(desk.Helper, "button2");
             Assert.Equal("储值单号", Text("label2"));
             Assert.Equal("客户上机消费点这里", Text("button2"));
+            desk.Click(desk.Helper, "btn_Nexr");
+            Assert.Equal("0", Text("txt_NowPage"));
+            Assert.Equal("/ 0", Text("txt_MaxPage"));
             desk.Click(desk.Helper, "button1");
             Assert.Equal(new[] { "4", "3", "2", "1" }, desk.Ids());
+            Assert.Equal("/ 1", Text("txt_MaxPage"));
             Assert.All(desk.Panel.Controls.Cast<Control>(), row => Assert.IsType<UserCharge_Request_Info>(row));
 
             desk.Click(desk.Helper, "button2");

@@ -274,6 +274,8 @@ namespace CyraRio
         {
             NowPageOperat = Number;
             panUser_Net_Bar_List.Controls.Clear();
+            NowPage = MaxPage = 0;
+            resetPageTxt();
             SetPageOperat();
         }
 
