@@ -43,7 +43,7 @@ namespace CyraRio.Tests
             Assert.False(desk.Row(9).Controls["btnIn"].Enabled);
             Assert.False(desk.Row(7).Enabled);
 
-            desk.Click(desk.Helper, "btn_Nexr");
+            desk.Click(desk.Helper, "btn_Next");
             Assert.Equal(new[] { "2", "1" }, desk.Ids());
             Assert.Equal("2", Text("txt_NowPage"));
             desk.Click(desk.Helper, "btn_Str");
@@ -74,7 +74,7 @@ namespace CyraRio.Tests
             desk.Click(desk.Helper, "button2");
             Assert.Equal("储值单号", Text("label2"));
             Assert.Equal("客户上机消费点这里", Text("button2"));
-            desk.Click(desk.Helper, "btn_Nexr");
+            desk.Click(desk.Helper, "btn_Next");
             Assert.Equal("0", Text("txt_NowPage"));
             Assert.Equal("/ 0", Text("txt_MaxPage"));
             desk.Click(desk.Helper, "button1");

@@ -44,7 +44,7 @@ namespace CyraRio
             this.btn_Str = new System.Windows.Forms.Button();
             this.txt_NowPage = new System.Windows.Forms.TextBox();
             this.txt_MaxPage = new System.Windows.Forms.TextBox();
-            this.btn_Nexr = new System.Windows.Forms.Button();
+            this.btn_Next = new System.Windows.Forms.Button();
             this.Btn_End = new System.Windows.Forms.Button();
             this.label7 = new System.Windows.Forms.Label();
             this.button2 = new System.Windows.Forms.Button();
@@ -177,15 +177,15 @@ namespace CyraRio
             this.txt_MaxPage.TabIndex = 14;
             this.txt_MaxPage.Text = "/ 1";
             // 
-            // btn_Nexr
+            // btn_Next
             // 
-            this.btn_Nexr.Image = ((System.Drawing.Image)(resources.GetObject("btn_Nexr.Image")));
-            this.btn_Nexr.Location = new System.Drawing.Point(341, 349);
-            this.btn_Nexr.Name = "btn_Nexr";
-            this.btn_Nexr.Size = new System.Drawing.Size(28, 26);
-            this.btn_Nexr.TabIndex = 15;
-            this.btn_Nexr.UseVisualStyleBackColor = true;
-            this.btn_Nexr.Click += new System.EventHandler(this.btn_Nexr_Click);
+            this.btn_Next.Image = ((System.Drawing.Image)(resources.GetObject("btn_Next.Image")));
+            this.btn_Next.Location = new System.Drawing.Point(341, 349);
+            this.btn_Next.Name = "btn_Next";
+            this.btn_Next.Size = new System.Drawing.Size(28, 26);
+            this.btn_Next.TabIndex = 15;
+            this.btn_Next.UseVisualStyleBackColor = true;
+            this.btn_Next.Click += new System.EventHandler(this.btn_Next_Click);
             // 
             // Btn_End
             // 
@@ -243,7 +243,7 @@ namespace CyraRio
             this.Controls.Add(this.button2);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.Btn_End);
-            this.Controls.Add(this.btn_Nexr);
+            this.Controls.Add(this.btn_Next);
             this.Controls.Add(this.txt_MaxPage);
             this.Controls.Add(this.txt_NowPage);
             this.Controls.Add(this.btn_Str);
@@ -283,7 +283,7 @@ namespace CyraRio
         private System.Windows.Forms.Button btn_Str;
         private System.Windows.Forms.TextBox txt_NowPage;
         private System.Windows.Forms.TextBox txt_MaxPage;
-        private System.Windows.Forms.Button btn_Nexr;
+        private System.Windows.Forms.Button btn_Next;
         private System.Windows.Forms.Button Btn_End;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Button button2;

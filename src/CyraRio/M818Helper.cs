@@ -89,7 +89,7 @@ namespace CyraRio
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btn_Nexr_Click(object sender, EventArgs e)
+        private void btn_Next_Click(object sender, EventArgs e)
         {
             if (NowPage >= MaxPage) return;
             NowPage++;
