@@ -23,10 +23,10 @@ namespace CyraRio
         /// </summary>
         private int MaxPage = 1;
 
-        public M818Helper(string key_Str, string Post_Url_Str, int Agent_ID_Str)
+        public M818Helper(string key_Str, string Post_Url_Str, int agent_ID)
         {
             InitializeComponent();
-            Agent_ID = Agent_ID_Str;
+            Agent_ID = agent_ID;
             Key = key_Str;
             PostURL = Post_Url_Str;
             Text += " - 商户：" + Agent_ID;
@@ -200,8 +200,7 @@ namespace CyraRio
             }
             sPath = string.Format(PostURL, Agent_ID, auth, postCmdStr) + "&size=" + size + "&c=" + NowPage + "&n=" + net_ID;
             var result = StreamReaderUtils.StreamReader(sPath, Encoding.UTF8);
-            var sb = result.Message;
-            DataTable dt = SerializeUtils.DeSerialize(sb) as DataTable;
+            DataTable dt = SerializeUtils.DeSerialize(result.Message) as DataTable;
 
             if (NowPageOperat == 0)
             {
@@ -228,16 +227,16 @@ namespace CyraRio
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    var NetBar_Item = new Weixin_Charge_Request();
-                    NetBar_Item.Request_ID = Convert.ToInt32(dt.Rows[i]["Request_ID"]);
-                    NetBar_Item.OpenID = dt.Rows[i]["OpenID"].ToString();
-                    NetBar_Item.Agent_ID = Convert.ToInt32(dt.Rows[i]["Agent_ID"]);
-                    NetBar_Item.NickName = dt.Rows[i]["NickName"].ToString();
-                    NetBar_Item.Pay_Amt = Convert.ToDecimal(dt.Rows[i]["Pay_Amt"]);
-                    NetBar_Item.Charge_Amt = Convert.ToDecimal(dt.Rows[i]["Charge_Amt"]);
-                    NetBar_Item.Status = Convert.ToInt32(dt.Rows[i]["Status"]);
-                    NetBar_Item.Create_Date = Convert.ToDateTime(dt.Rows[i]["Create_Date"].ToString());
-                    var User_Charge_Info = new UserCharge_Request_Info(NetBar_Item);
+                    var Charge_Item = new Weixin_Charge_Request();
+                    Charge_Item.Request_ID = Convert.ToInt32(dt.Rows[i]["Request_ID"]);
+                    Charge_Item.OpenID = dt.Rows[i]["OpenID"].ToString();
+                    Charge_Item.Agent_ID = Convert.ToInt32(dt.Rows[i]["Agent_ID"]);
+                    Charge_Item.NickName = dt.Rows[i]["NickName"].ToString();
+                    Charge_Item.Pay_Amt = Convert.ToDecimal(dt.Rows[i]["Pay_Amt"]);
+                    Charge_Item.Charge_Amt = Convert.ToDecimal(dt.Rows[i]["Charge_Amt"]);
+                    Charge_Item.Status = Convert.ToInt32(dt.Rows[i]["Status"]);
+                    Charge_Item.Create_Date = Convert.ToDateTime(dt.Rows[i]["Create_Date"].ToString());
+                    var User_Charge_Info = new UserCharge_Request_Info(Charge_Item);
                     User_Charge_Info.Key = Key;
                     User_Charge_Info.PostURL = PostURL;
                     panUser_Net_Bar_List.Controls.Add(User_Charge_Info);
