@@ -70,32 +70,32 @@ namespace CyraRio
         /// </summary>
         private void btnIn_Click(object sender, EventArgs e)
         {
-            decimal di = 0;
+            decimal Charge_Amt = 0;
             try
             {
-                di = Convert.ToDecimal(this.tbx_Charge_Amt.Text.Trim());
+                Charge_Amt = Convert.ToDecimal(this.tbx_Charge_Amt.Text.Trim());
             }
             catch
             {
                 MessageBox.Show("储值金额不正确");
                 return;
             }
-            if (MessageBox.Show("是否给用户【" + modelWeixin_Charge_Request.NickName + "】储值：【￥" + di.ToString("f2") + "】元？", "确认储值", MessageBoxButtons.YesNo) == DialogResult.No)
+            if (MessageBox.Show("是否给用户【" + modelWeixin_Charge_Request.NickName + "】储值：【￥" + Charge_Amt.ToString("f2") + "】元？", "确认储值", MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
 
             string Act = "Weixin_Charge_Request_EditCharge_Status";
             int Status = 1;
-            string Key = CryptographyUtils.GetMD5(modelWeixin_Charge_Request.Agent_ID.ToString() + this.Key);
-            string PostURL = string.Format(this.PostURL, modelWeixin_Charge_Request.Agent_ID.ToString(), Key, Act)
+            string auth = CryptographyUtils.GetMD5(modelWeixin_Charge_Request.Agent_ID.ToString() + this.Key);
+            string sPath = string.Format(this.PostURL, modelWeixin_Charge_Request.Agent_ID.ToString(), auth, Act)
                     + "&RequestID=" + modelWeixin_Charge_Request.Request_ID
                     + "&Status=" + Status
-                    + "&ChargeAmt=" + di.ToString("f2");
+                    + "&ChargeAmt=" + Charge_Amt.ToString("f2");
 
-            int Value = Convert.ToInt32(StreamReaderUtils.StreamReader(PostURL, Encoding.UTF8).Message);
+            int Value = Convert.ToInt32(StreamReaderUtils.StreamReader(sPath, Encoding.UTF8).Message);
             if (Value == 1)
             {
                 modelWeixin_Charge_Request.Status = Status;
-                modelWeixin_Charge_Request.Charge_Amt = di;
+                modelWeixin_Charge_Request.Charge_Amt = Charge_Amt;
                 SetTools();
             }
             MessageBoxShow(Value);
@@ -108,12 +108,12 @@ namespace CyraRio
         {
             string Act = "Weixin_Charge_Request_EditCharge_Status";
             int Status = 2;
-            string Key = CryptographyUtils.GetMD5(modelWeixin_Charge_Request.Agent_ID.ToString() + this.Key);
-            string PostURL = string.Format(this.PostURL, modelWeixin_Charge_Request.Agent_ID.ToString(), Key, Act)
+            string auth = CryptographyUtils.GetMD5(modelWeixin_Charge_Request.Agent_ID.ToString() + this.Key);
+            string sPath = string.Format(this.PostURL, modelWeixin_Charge_Request.Agent_ID.ToString(), auth, Act)
                     + "&RequestID=" + modelWeixin_Charge_Request.Request_ID
                     + "&Status=" + Status;
 
-            int Value = Convert.ToInt32(StreamReaderUtils.StreamReader(PostURL, Encoding.UTF8).Message);
+            int Value = Convert.ToInt32(StreamReaderUtils.StreamReader(sPath, Encoding.UTF8).Message);
             if (Value == 1)
             {
                 modelWeixin_Charge_Request.Status = Status;

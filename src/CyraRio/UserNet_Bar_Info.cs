@@ -78,38 +78,38 @@ namespace CyraRio
         private void btnIn_Click(object sender, EventArgs e)
         {
             int Status = 2;
-            decimal di = 0;
+            decimal Recede_Amt = 0;
             if (modelWeixin_Net_Bar.Status == 2)
             {
                 Status = 1;
                 try
                 {
-                    di = Convert.ToDecimal(this.tbx_Recede_Amt.Text.Trim());
+                    Recede_Amt = Convert.ToDecimal(this.tbx_Recede_Amt.Text.Trim());
                 }
                 catch
                 {
                     MessageBox.Show("找零金额不正确");
                     return;
                 }
-                if (MessageBox.Show("是否给用户【" + modelWeixin_Net_Bar.NickName + "】结账，找零：【￥" + di.ToString("f2") + "】元？", "确认结账", MessageBoxButtons.YesNo) == DialogResult.No)
+                if (MessageBox.Show("是否给用户【" + modelWeixin_Net_Bar.NickName + "】结账，找零：【￥" + Recede_Amt.ToString("f2") + "】元？", "确认结账", MessageBoxButtons.YesNo) == DialogResult.No)
                     return;
             }
             else if (MessageBox.Show("是否确认收取用户【" + modelWeixin_Net_Bar.NickName + "】上机费用：【￥" + modelWeixin_Net_Bar.Pay_Amt.ToString("f2") + "】元？", "确认收款", MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
 
             string Act = "Weixin_Net_Bar_EditNet_Status";
-            string Key = CryptographyUtils.GetMD5(modelWeixin_Net_Bar.Agent_ID.ToString() + this.Key);
-            string PostURL = string.Format(this.PostURL, modelWeixin_Net_Bar.Agent_ID.ToString(), Key, Act)
+            string auth = CryptographyUtils.GetMD5(modelWeixin_Net_Bar.Agent_ID.ToString() + this.Key);
+            string sPath = string.Format(this.PostURL, modelWeixin_Net_Bar.Agent_ID.ToString(), auth, Act)
                     + "&NetID=" + modelWeixin_Net_Bar.Net_ID
                     + "&Status=" + Status;
             if (Status == 1)
-                PostURL += "&RecedeAmt=" + di.ToString("f2");
+                sPath += "&RecedeAmt=" + Recede_Amt.ToString("f2");
 
-            int Value = Convert.ToInt32(StreamReaderUtils.StreamReader(PostURL, Encoding.UTF8).Message);
+            int Value = Convert.ToInt32(StreamReaderUtils.StreamReader(sPath, Encoding.UTF8).Message);
             if (Value == 1)
             {
                 modelWeixin_Net_Bar.Status = Status;
-                modelWeixin_Net_Bar.Recede_Amt = di;
+                modelWeixin_Net_Bar.Recede_Amt = Recede_Amt;
                 SetTools();
             }
             UserCharge_Request_Info.MessageBoxShow(Value);
@@ -122,12 +122,12 @@ namespace CyraRio
         {
             string Act = "Weixin_Net_Bar_EditNet_Status";
             int Status = 3;
-            string Key = CryptographyUtils.GetMD5(modelWeixin_Net_Bar.Agent_ID.ToString() + this.Key);
-            string PostURL = string.Format(this.PostURL, modelWeixin_Net_Bar.Agent_ID.ToString(), Key, Act)
+            string auth = CryptographyUtils.GetMD5(modelWeixin_Net_Bar.Agent_ID.ToString() + this.Key);
+            string sPath = string.Format(this.PostURL, modelWeixin_Net_Bar.Agent_ID.ToString(), auth, Act)
                     + "&NetID=" + modelWeixin_Net_Bar.Net_ID
                     + "&Status=" + Status;
 
-            int Value = Convert.ToInt32(StreamReaderUtils.StreamReader(PostURL, Encoding.UTF8).Message);
+            int Value = Convert.ToInt32(StreamReaderUtils.StreamReader(sPath, Encoding.UTF8).Message);
             if (Value == 1)
             {
                 modelWeixin_Net_Bar.Status = Status;
