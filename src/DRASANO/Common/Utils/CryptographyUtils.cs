@@ -25,8 +25,7 @@ namespace DRASANO.Common.Utils
             {
                 sb.Append(t.ToString("x2").ToUpper());
             }
-            string sbUpper = sb.ToString();
-            return sbUpper;
+            return sb.ToString();
         }
     }//Class CryptographyUtils
 

@@ -91,8 +91,7 @@ namespace DRASANO.Common.Utils
             DataSet dsDeserialized = null;
             MemoryStream stmInput = new MemoryStream(buff);
             IFormatter formatter = new BinaryFormatter();
-            object obj = formatter.Deserialize(stmInput);
-            dsDeserialized = (DataSet)obj;//强制类型
+            dsDeserialized = (DataSet)formatter.Deserialize(stmInput);//强制类型
             return dsDeserialized;
         }//public static DataSet DeSerializeDs(byte[] buff) 
 
